@@ -9,6 +9,9 @@ namespace CI1
 {
     class Program
     {
+        static List<string> history = new List<string>();
+        static List<string> todoList = new List<string> { "Learn C#", "Build CI1 Terminal", "Review code" };
+
         static void Main(string[] args)
         {
             Console.WriteLine("Welcome to CI1 Terminal!");
@@ -16,10 +19,13 @@ namespace CI1
             {
                 Console.Write(Environment.UserName + "@" + Environment.MachineName + ":~$ ");
                 string? input = Console.ReadLine();
-                // Null means input has ended, as when stdin is closed; an empty or blank line is
-                // skipped by the same check, so neither reaches the dispatcher.
+                // Null means input has ended, as when stdin is closed, and ends the program; an
+                // empty or blank line is skipped, so it never reaches the dispatcher.
+                if (input == null)
+                    break;
                 if (string.IsNullOrWhiteSpace(input))
                     continue;
+                history.Add(input);
 
                 // Splits at the first space into at most two parts: the command word and the raw
                 // remainder, which keeps its inner spaces for echo, upper and lower. Leading
@@ -117,12 +123,14 @@ namespace CI1
                 case "zip":
                 case "unzip":
                 case "tar":
+                case "untar":
                 case "gzip":
                 case "bzip2":
                 case "ssh":
                 case "scp":
                 case "wget":
                 case "curl":
+                case "sudo":
                 case "history":
                 case "clear":
                     ProcessExtendedCommand(command, arguments);
@@ -195,12 +203,14 @@ namespace CI1
             Console.WriteLine("zip [path]    - Create a zip archive");
             Console.WriteLine("unzip [path]  - Extract a zip archive");
             Console.WriteLine("tar [path]    - Create a tar archive");
+            Console.WriteLine("untar [path]  - Extract a tar archive");
             Console.WriteLine("gzip [path]   - Compress a file with gzip");
             Console.WriteLine("bzip2 [path]  - Compress a file with bzip2");
             Console.WriteLine("ssh [user@host] - Secure Shell to a remote host");
             Console.WriteLine("scp [sourcePath] [user@host:destinationPath] - Secure Copy to a remote host");
             Console.WriteLine("wget [url]    - Download a file from the web");
             Console.WriteLine("curl [url]    - Transfer data from or to a server");
+            Console.WriteLine("sudo [command] - Execute a command with elevated permissions");
             Console.WriteLine("history       - Show command history");
             Console.WriteLine("clear         - Clear the command history");
         }
@@ -211,11 +221,10 @@ namespace CI1
         /// </summary>
         static void ProcessExtendedCommand(string command, string arguments)
         {
-            // Split on every single space with no limit, so "write a.txt hello world" puts only
-            // "hello" in args[1] and drops the rest; two spaces in a row yield an empty token. The
-            // split always returns at least one element, so every "args.Length > 0" check below is
-            // true even when no argument was typed, and args[0] is then "".
-            string[] args = arguments.Split(' ');
+            // Split on spaces with empty tokens removed, so runs of spaces count as one and no
+            // argument typed gives an empty array. Commands that take whole text (echo, reverse,
+            // write, append) read it from the raw string instead.
+            string[] args = arguments.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             switch (command.ToLower())
             {
                 case "echo":
@@ -224,12 +233,10 @@ namespace CI1
                     Console.WriteLine(arguments);
                     break;
                 case "reverse":
-                    // Because args always holds at least one element, the else branch never runs;
-                    // an empty argument prints an empty line. Only the first space-separated word
-                    // is reversed, not the whole text.
+                    // The whole text is reversed, spaces included.
                     if (args.Length > 0)
                     {
-                        char[] charArray = args[0].ToCharArray();
+                        char[] charArray = arguments.ToCharArray();
                         Array.Reverse(charArray);
                         Console.WriteLine(new string(charArray));
                     }
@@ -239,8 +246,6 @@ namespace CI1
                     }
                     break;
                 case "greet":
-                    // With no name typed this prints "Hello, !" rather than the prompt, since
-                    // args[0] is the empty string.
                     if (args.Length > 0)
                     {
                         Console.WriteLine("Hello, " + args[0] + "!");
@@ -251,8 +256,7 @@ namespace CI1
                     }
                     break;
                 case "add":
-                    // Requires exactly two tokens, so "add 1  2" with a double space yields three
-                    // tokens and is rejected. double.TryParse follows the current culture, so
+                    // Requires exactly two tokens. double.TryParse follows the current culture, so
                     // "1,5" or "1.5" may parse differently on another machine.
                     if (args.Length == 2 && double.TryParse(args[0], out double addNum1) && double.TryParse(args[1], out double addNum2))
                         Console.WriteLine($"{addNum1} + {addNum2} = {addNum1 + addNum2}");
@@ -324,11 +328,9 @@ namespace CI1
                     Console.WriteLine(arguments.ToLower());
                     break;
                 case "uptime":
-                    // Environment.TickCount is a signed 32-bit millisecond count that wraps to
-                    // negative after about 24.9 days, so the days, hours and minutes shown go
-                    // negative past that point. Seconds are dropped; 90061000 ms shows as 1 days,
-                    // 1 hours, 1 minutes.
-                    TimeSpan uptime = TimeSpan.FromMilliseconds(Environment.TickCount);
+                    // Environment.TickCount64 is a 64-bit millisecond count that does not wrap.
+                    // Seconds are dropped; 90061000 ms shows as 1 days, 1 hours, 1 minutes.
+                    TimeSpan uptime = TimeSpan.FromMilliseconds(Environment.TickCount64);
                     Console.WriteLine($"Uptime: {uptime.Days} days, {uptime.Hours} hours, {uptime.Minutes} minutes");
                     break;
                 case "ping":
@@ -406,10 +408,39 @@ namespace CI1
                     }
                     break;
                 case "todo":
-                    Console.WriteLine("To-Do List:");
-                    Console.WriteLine("1. Learn C#");
-                    Console.WriteLine("2. Build CI1 Terminal");
-                    Console.WriteLine("3. Review code");
+                    // No action lists the items, as "list" does; items are numbered from 1.
+                    string action = args.Length > 0 ? args[0].ToLower() : "list";
+                    if (action == "list")
+                    {
+                        Console.WriteLine("To-Do List:");
+                        for (int i = 0; i < todoList.Count; i++)
+                        {
+                            Console.WriteLine($"{i + 1}. {todoList[i]}");
+                        }
+                    }
+                    else if (action == "add" && args.Length > 1)
+                    {
+                        string item = arguments.TrimStart().Split(' ', 2)[1];
+                        todoList.Add(item);
+                        Console.WriteLine("Added to the to-do list: " + item);
+                    }
+                    else if (action == "add")
+                    {
+                        Console.WriteLine("Please provide an item to add.");
+                    }
+                    else if (action == "remove" && args.Length > 1 && int.TryParse(args[1], out int number) && number >= 1 && number <= todoList.Count)
+                    {
+                        Console.WriteLine("Removed from the to-do list: " + todoList[number - 1]);
+                        todoList.RemoveAt(number - 1);
+                    }
+                    else if (action == "remove")
+                    {
+                        Console.WriteLine("Invalid item number.");
+                    }
+                    else
+                    {
+                        Console.WriteLine("Invalid action. Use add, list or remove.");
+                    }
                     break;
                 case "file":
                     if (args.Length > 0)
@@ -442,14 +473,13 @@ namespace CI1
                     }
                     break;
                 case "write":
-                    // Since args always has one element, this requires at least a path and one
-                    // word; only args[1] is written, so text after the second space is ignored.
-                    // WriteAllText replaces any existing content of the file.
+                    // Requires a path and some text; all the text after the path's following space
+                    // is written. WriteAllText replaces any existing content of the file.
                     if (args.Length > 1)
                     {
                         try
                         {
-                            File.WriteAllText(args[0], args[1]);
+                            File.WriteAllText(args[0], arguments.TrimStart().Split(' ', 2)[1]);
                             Console.WriteLine("Written to " + args[0]);
                         }
                         catch (Exception ex)
@@ -463,14 +493,14 @@ namespace CI1
                     }
                     break;
                 case "append":
-                    // Appends only the single word in args[1] and adds no newline, so repeated
-                    // appends run together on one line. AppendAllText creates the file when it is
-                    // missing.
+                    // Appends all the text after the path's following space and adds no newline, so
+                    // repeated appends run together on one line. AppendAllText creates the file
+                    // when it is missing.
                     if (args.Length > 1)
                     {
                         try
                         {
-                            File.AppendAllText(args[0], args[1]);
+                            File.AppendAllText(args[0], arguments.TrimStart().Split(' ', 2)[1]);
                             Console.WriteLine("Appended to " + args[0]);
                         }
                         catch (Exception ex)
@@ -615,8 +645,6 @@ namespace CI1
                     // This command would typically create a tar archive.
                     Console.WriteLine("tar command simulation: Archive created.");
                     break;
-                // "untar" and "sudo" are not routed here by ProcessCommand, so these branches
-                // cannot be reached; they report "Unknown command" there instead.
                 case "untar":
                     // This command would typically extract a tar archive.
                     Console.WriteLine("untar command simulation: Archive extracted.");
@@ -625,8 +653,42 @@ namespace CI1
                     // This command would typically execute a command with elevated permissions.
                     Console.WriteLine("sudo command simulation: Elevated permissions.");
                     break;
-                // Reached only if a command is routed here without a matching case; "history" and
-                // "clear" fall through to this message.
+                case "gzip":
+                    // This command would typically compress a file with gzip.
+                    Console.WriteLine("gzip command simulation: File compressed.");
+                    break;
+                case "bzip2":
+                    // This command would typically compress a file with bzip2.
+                    Console.WriteLine("bzip2 command simulation: File compressed.");
+                    break;
+                case "ssh":
+                    // This command would typically open a secure shell to a remote host.
+                    Console.WriteLine("ssh command simulation: Connected to remote host.");
+                    break;
+                case "scp":
+                    // This command would typically copy a file to a remote host.
+                    Console.WriteLine("scp command simulation: File copied to remote host.");
+                    break;
+                case "wget":
+                    // This command would typically download a file from the web.
+                    Console.WriteLine("wget command simulation: File downloaded.");
+                    break;
+                case "curl":
+                    // This command would typically transfer data from or to a server.
+                    Console.WriteLine("curl command simulation: Data transferred.");
+                    break;
+                case "history":
+                    // Every line Main handed on, in the order typed, this one included.
+                    for (int i = 0; i < history.Count; i++)
+                    {
+                        Console.WriteLine($"{i + 1} {history[i]}");
+                    }
+                    break;
+                case "clear":
+                    history.Clear();
+                    Console.WriteLine("Command history cleared.");
+                    break;
+                // Reached only if a command is routed here without a matching case.
                 default:
                     Console.WriteLine("Unknown command. Type 'help' for a list of commands.");
                     break;
