@@ -223,8 +223,10 @@ namespace CI1
         {
             // Split on spaces with empty tokens removed, so runs of spaces count as one and no
             // argument typed gives an empty array. Commands that take whole text (echo, reverse,
-            // write, append) read it from the raw string instead.
+            // write, append) read it from the raw string instead; remainder is all the text after
+            // the first argument and its following space, as write, append and "todo add" take it.
             string[] args = arguments.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            string remainder = args.Length > 1 ? arguments.TrimStart().Split(' ', 2)[1] : string.Empty;
             switch (command.ToLower())
             {
                 case "echo":
@@ -420,9 +422,8 @@ namespace CI1
                     }
                     else if (action == "add" && args.Length > 1)
                     {
-                        string item = arguments.TrimStart().Split(' ', 2)[1];
-                        todoList.Add(item);
-                        Console.WriteLine("Added to the to-do list: " + item);
+                        todoList.Add(remainder);
+                        Console.WriteLine("Added to the to-do list: " + remainder);
                     }
                     else if (action == "add")
                     {
@@ -479,7 +480,7 @@ namespace CI1
                     {
                         try
                         {
-                            File.WriteAllText(args[0], arguments.TrimStart().Split(' ', 2)[1]);
+                            File.WriteAllText(args[0], remainder);
                             Console.WriteLine("Written to " + args[0]);
                         }
                         catch (Exception ex)
@@ -500,7 +501,7 @@ namespace CI1
                     {
                         try
                         {
-                            File.AppendAllText(args[0], arguments.TrimStart().Split(' ', 2)[1]);
+                            File.AppendAllText(args[0], remainder);
                             Console.WriteLine("Appended to " + args[0]);
                         }
                         catch (Exception ex)

@@ -96,12 +96,6 @@ namespace CI1.Tests
         [InlineData("scp p a@h:q", "scp command simulation: File copied to remote host.")]
         [InlineData("wget u", "wget command simulation: File downloaded.")]
         [InlineData("curl u", "curl command simulation: Data transferred.")]
-        public void CommandPrintsItsAnswer(string line, string expected)
-        {
-            Assert.Equal("Welcome to CI1 Terminal!\n" + Prompt + expected + "\n" + Prompt, Run(line + "\n"));
-        }
-
-        [Theory]
         [InlineData("reverse", "Please provide text to reverse.")]
         [InlineData("greet", "Please provide a name to greet.")]
         [InlineData("ping", "Please provide a host to ping.")]
@@ -110,9 +104,9 @@ namespace CI1.Tests
         [InlineData("read", "Please provide a file path.")]
         [InlineData("cat", "Please provide a file path.")]
         [InlineData("delete", "Please provide a file path.")]
-        public void CommandWithNothingTypedAsksForIt(string line, string expected)
+        public void CommandPrintsItsAnswer(string line, string expected)
         {
-            Assert.Contains(Prompt + expected + "\n", Run(line + "\n"));
+            Assert.Equal("Welcome to CI1 Terminal!\n" + Prompt + expected + "\n" + Prompt, Run(line + "\n"));
         }
 
         [Fact]
