@@ -307,14 +307,15 @@ namespace CI1
                     {
                         Console.WriteLine("Countdown started...");
                         // Counts down inclusively, so "countdown 3" shows 3, 2, 1 and 0 and blocks
-                        // for four seconds. A negative number skips the loop and prints "Countdown
+                        // for three seconds. A negative number skips the loop and prints "Countdown
                         // finished!" at once. Each pass clears the console, so "Countdown
                         // started..." is wiped immediately.
                         for (int i = seconds; i >= 0; i--)
                         {
                             Console.Clear();
                             Console.WriteLine($"Time remaining: {i} seconds");
-                            Thread.Sleep(1000);
+                            if (i > 0)
+                                Thread.Sleep(1000);
                         }
                         Console.WriteLine("Countdown finished!");
                     }
@@ -365,11 +366,12 @@ namespace CI1
                     break;
                 case "process":
                     Process[] processes = Process.GetProcesses();
-                    // Process objects are neither disposed nor refreshed; a process that exits
+                    // Each Process is disposed once printed, not refreshed; a process that exits
                     // partway through is still listed from the snapshot.
                     foreach (var process in processes)
                     {
                         Console.WriteLine($"{process.ProcessName} - PID: {process.Id}");
+                        process.Dispose();
                     }
                     break;
                 case "search":
@@ -520,7 +522,9 @@ namespace CI1
                         try
                         {
                             // File.Delete does not throw when the file is absent, so "Deleted" is
-                            // printed even if nothing existed.
+                            // printed only once the check below has found the file.
+                            if (!File.Exists(args[0]))
+                                throw new FileNotFoundException("Could not find file '" + Path.GetFullPath(args[0]) + "'.");
                             File.Delete(args[0]);
                             Console.WriteLine("Deleted " + args[0]);
                         }
